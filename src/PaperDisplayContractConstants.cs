@@ -11,6 +11,7 @@ namespace Evritra.Modern.Contracts.PaperDisplay
     public class PaperDisplayContractConstants
     {
         private static PaperDisplayContractConstants _contractConstants;
+        private static readonly object _contractConstantsLock = new object();
         /// <summary>
         /// Built on first access and then reused. The setters are private, so callers can read
         /// these values but never change them.
@@ -19,38 +20,41 @@ namespace Evritra.Modern.Contracts.PaperDisplay
         {
             get
             {
-                if (_contractConstants == null)
+                lock (_contractConstantsLock)
                 {
-                    _contractConstants = new PaperDisplayContractConstants();
+                    if (_contractConstants == null)
+                    {
+                        _contractConstants = new PaperDisplayContractConstants();
 
-                    // The contract name and version identify the service the commands below are
-                    // sent to.
-                    _contractConstants.ContractName = "SystemManagement.PaperDisplay";
-                    _contractConstants.ContractVersion = "1.0.0.0";
-                    _contractConstants.CommandGetCapability = "Get-Capability";
-                    _contractConstants.CommandGetAutoPaperDisplay = "Get-AutoPaperDisplay";
-                    _contractConstants.CommandGetPaperDisplaySettings = "Get-PaperDisplaySettings";
-                    _contractConstants.CommandGetPaperDisplaySettingsOnSystemChange = "Get-PaperDisplaySettingsOnSystemChange";
-                    _contractConstants.CommandSetPaperDisplaySettings = "Set-PaperDisplaySettings";
-                    _contractConstants.CommandResetManualPaperDisplay = "Reset-ManualPaperDisplaySettings";
+                        // The contract name and version identify the service the commands below are
+                        // sent to.
+                        _contractConstants.ContractName = "SystemManagement.PaperDisplay";
+                        _contractConstants.ContractVersion = "1.0.0.0";
+                        _contractConstants.CommandGetCapability = "Get-Capability";
+                        _contractConstants.CommandGetAutoPaperDisplay = "Get-AutoPaperDisplay";
+                        _contractConstants.CommandGetPaperDisplaySettings = "Get-PaperDisplaySettings";
+                        _contractConstants.CommandGetPaperDisplaySettingsOnSystemChange = "Get-PaperDisplaySettingsOnSystemChange";
+                        _contractConstants.CommandSetPaperDisplaySettings = "Set-PaperDisplaySettings";
+                        _contractConstants.CommandResetManualPaperDisplay = "Reset-ManualPaperDisplaySettings";
 
-                    // Setting keys, matched as exact strings against the key attribute of a
-                    // Setting.
-                    _contractConstants.ValSupported = "PaperDisplayFeatureSupported";
-                    _contractConstants.ValManualMode = "ManualPaperDisplay";
-                    _contractConstants.ValAutoMode = "AutoPaperDisplay";
-                    _contractConstants.ValAutoPreferred = "IsPaperDisplayAutoPreferenceEnabled";
-                    _contractConstants.ValManualID = "ID";
-                    _contractConstants.ValManualName = "Name";
-                    _contractConstants.ValManualCT = "CT";
-                    _contractConstants.ValIntermediateDuration = "IntermediateDuration";
+                        // Setting keys, matched as exact strings against the key attribute of a
+                        // Setting.
+                        _contractConstants.ValSupported = "PaperDisplayFeatureSupported";
+                        _contractConstants.ValManualMode = "ManualPaperDisplay";
+                        _contractConstants.ValAutoMode = "AutoPaperDisplay";
+                        _contractConstants.ValAutoPreferred = "IsPaperDisplayAutoPreferenceEnabled";
+                        _contractConstants.ValManualID = "ID";
+                        _contractConstants.ValManualName = "Name";
+                        _contractConstants.ValManualCT = "CT";
+                        _contractConstants.ValIntermediateDuration = "IntermediateDuration";
 
-                    // These match the XML root element names of the classes with the same names.
-                    // Renaming a class or one of these strings breaks that match.
-                    _contractConstants.DataTypeCapabilityResponse = "CapabilityResponse";
-                    _contractConstants.DataTypeCommonResponse = "CommonResponse";
-                    _contractConstants.DataTypePaperDisplayRequest = "PaperDisplaySettingsRequest";
-                    _contractConstants.DataTypePaperDisplayResponse = "PaperDisplaySettingsResponse";
+                        // These match the XML root element names of the classes with the same names.
+                        // Renaming a class or one of these strings breaks that match.
+                        _contractConstants.DataTypeCapabilityResponse = "CapabilityResponse";
+                        _contractConstants.DataTypeCommonResponse = "CommonResponse";
+                        _contractConstants.DataTypePaperDisplayRequest = "PaperDisplaySettingsRequest";
+                        _contractConstants.DataTypePaperDisplayResponse = "PaperDisplaySettingsResponse";
+                    }
                 }
 
                 return _contractConstants;
